@@ -19,9 +19,9 @@ namespace WindowsFormsApplication1
             // Kept beside codedir; both hold the folder that contains the running executable, and
             // only codedir is used further down.
             string execpath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
-            // The component is found by its registered ProgID at run time, so it must be
-            // registered on the machine. If it isn't, this returns null and CreateInstance throws.
-            Type type = Type.GetTypeFromProgID("VeryPDF.PaperToolsCom");
+            // The component's type comes from the referenced VeryPDF assembly: there is no COM
+            // registry to look a ProgID up in.
+            Type type = typeof(VeryPDF.PaperToolsCom);
 
             // Create the COM object
             VeryPDF.PaperToolsCom paperToolsCom = (VeryPDF.PaperToolsCom)Activator.CreateInstance(type);
