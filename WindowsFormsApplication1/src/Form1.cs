@@ -16,9 +16,6 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            // Kept beside codedir; both hold the folder that contains the running executable, and
-            // only codedir is used further down.
-            string execpath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
             // The component's type comes from the referenced VeryPDF assembly: there is no COM
             // registry to look a ProgID up in.
             Type type = typeof(VeryPDF.PaperToolsCom);
@@ -180,7 +177,7 @@ namespace WindowsFormsApplication1
                 retText = retText + paperToolsCom.PaperTools(strCmd);
                 outputIndex++;
             }
-            // Shown only after all seventeen jobs have returned. An exception from any call skips
+            // Shown only after all eighteen jobs have returned. An exception from any call skips
             // this and loses the text gathered so far.
             MessageBox.Show(retText);
         }
