@@ -9,7 +9,7 @@ namespace ConsoleApplication1
         {
 
             Process p1 = new Process();
-            p1.StartInfo.FileName = @"C:\\Program Files\\VeryPDF PCL Converter v2.0\\pcltool.exe";
+            p1.StartInfo.FileName = @"C:\Program Files\VeryPDF PCL Converter v2.0\pcltool.exe";
             string str = "";
             // The outer quotes keep both PJL commands in one -pclcmd argument; the escaped inner
             // quotes keep each command's spaces together.
