@@ -5,6 +5,10 @@ using System.Windows.Forms;
 using WindowsFormsApplication1;
 using Xunit;
 
+// Run beside the console test, which starts other processes, the form now and then fails to open
+// its display, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class FormTests
 {
     [Fact]
@@ -34,7 +38,8 @@ public class FormTests
             Console.SetError(stderr);
         }
 
-        string[] commands = log.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        // Mono's Windows Forms may write its own warnings to standard error too.
+        string[] commands = log.ToString().Split('\n').Where(line => line.StartsWith("PaperTools ")).ToArray();
         Assert.Equal(18, commands.Length);
         for (int n = 0; n < 18; n++)
             Assert.Matches(@"^PaperTools -\$ .*\\sample\\test_\w+\.\w+"" "".*\\sample\\output\\_output_"
