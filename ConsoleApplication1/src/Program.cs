@@ -8,18 +8,18 @@ namespace ConsoleApplication1
         static void Main(string[] args)
         {
 
-            Process p1 = new Process();
-            p1.StartInfo.FileName = @"C:\Program Files\VeryPDF PCL Converter v2.0\pcltool.exe";
-            string str = "";
+            Process process = new Process();
+            process.StartInfo.FileName = @"C:\Program Files\VeryPDF PCL Converter v2.0\pcltool.exe";
+            string arguments = "";
             // The outer quotes keep both PJL commands in one -pclcmd argument; the escaped inner
             // quotes keep each command's spaces together.
-            str += "-pclcmd \"\\\"-J@PJL SET PAPER=Legal\\\" \\\"-J@PJL SET DEFAULT ORIENTATION = LANDSCAPE\\\"\"";
-            str += " C:\\test.pcl C:\\out2.pdf";
-            Console.WriteLine(str);
-            p1.StartInfo.Arguments = str;
-            p1.Start();
+            arguments += "-pclcmd \"\\\"-J@PJL SET PAPER=Legal\\\" \\\"-J@PJL SET DEFAULT ORIENTATION = LANDSCAPE\\\"\"";
+            arguments += " C:\\test.pcl C:\\out2.pdf";
+            Console.WriteLine(arguments);
+            process.StartInfo.Arguments = arguments;
+            process.Start();
             // Blocks until the converter exits.
-            p1.WaitForExit();
+            process.WaitForExit();
         }
     }
 }
